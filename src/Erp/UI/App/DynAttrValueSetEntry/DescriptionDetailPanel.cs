@@ -3,18 +3,12 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ice.Contracts;
 using Erp.BO;
 using Erp.UI;
 using Erp.UI.Controls.Combos;
 using Ice.Lib.Framework;
 using Ice.Lib.Searches;
 using Ice.Lib.Customization;
-using Ice.Lib.ExtendedProperties;
-using Ice.Lib.Prerequisites;
-using Ice.UI.FormFunctions;
-using Ice.BO;
-using Ice.Core;
 using Ice;
 
 

@@ -11,7 +11,6 @@ using Ice.Lib;
 using Erp.UI.Controls.Combos;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using Infragistics.Shared;
 using System.Globalization;
 
 namespace Erp.UI.App.DynAttrValueSetEntry
@@ -478,7 +477,7 @@ namespace Erp.UI.App.DynAttrValueSetEntry
         {
             // The close event is set before updating, so the transaction knows the update comes
             // from closing.
-            trans.SetCurrentEvent(TransactionEvent.OnClosing);
+            trans.SetCurrentEvent(EpiTransaction.TransactionEvent.OnClosing);
 
             if (trans.Update())
             {
