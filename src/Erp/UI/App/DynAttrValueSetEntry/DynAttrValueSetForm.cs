@@ -212,7 +212,6 @@ namespace Erp.UI.App.DynAttrValueSetEntry
                     {
                         tEditor.MaxLength = maxLength;
                     }
-                    tEditor.MaxLength = 3;
 
                     mainDock1.auxMainPanel1.mainPanel1.attributeValueListPanel1.grdValueList.SetCellEditor(e.Row.Cells["Fieldvalue"], tEditor);
                     break;
