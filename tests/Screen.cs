@@ -22,15 +22,21 @@ namespace Tests
         public readonly Transaction Trans;
         public readonly MainDock Dock;
 
-        public Screen(Dictionary<string, string> launchValues = null)
+        public Screen(Dictionary<string, string> launchValues = null, bool show = true)
         {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AttributeSetData.xml"), DataFile);
             Environment.SetEnvironmentVariable(AppServerData.PathSetting, DataFile);
             Form = (DynAttrValueSetForm)new Launch().Start(launchValues);
-            Form.Show();
-            Application.DoEvents();
             Trans = (Transaction)Field("trans");
             Dock = (MainDock)Field("mainDock1");
+            if (show)
+                Show();
+        }
+
+        public void Show()
+        {
+            Form.Show();
+            Application.DoEvents();
         }
 
         public object Field(string name)
@@ -66,6 +72,52 @@ namespace Tests
                     foreach (ToolStripItem child in Items(dropDown.DropDownItems))
                         yield return child;
             }
+        }
+
+        /// <summary>Types into a bound text box and leaves it, as a user does.</summary>
+        public void Type(TextBox box, string text)
+        {
+            box.Focus();
+            box.Text = text;
+            Detail.chkActive.Focus();
+            Application.DoEvents();
+        }
+
+        /// <summary>Types into a grid cell and ends the edit; false when the cell refused it.</summary>
+        public bool TypeCell(string label, string text)
+        {
+            DataGridViewRow row = Grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["FieldLabel"].Value) == label);
+            Grid.Focus();
+            Grid.CurrentCell = row.Cells["FieldValue"];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = text;
+            bool ended = Grid.EndEdit();
+            if (!ended)
+                Grid.CancelEdit();
+            Application.DoEvents();
+            return ended;
+        }
+
+        /// <summary>Runs the action while answering the search dialog it opens: the rows starting with the text, then OK.</summary>
+        public int Search(Action action, string startingAt)
+        {
+            int dialogs = 0;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Ice.Lib.Searches.SearchForm dialog = Application.OpenForms.OfType<Ice.Lib.Searches.SearchForm>().FirstOrDefault();
+                if (dialog == null)
+                    return;
+                dialogs++;
+                dialog.Controls.Find("txtStartingAt", true)[0].Text = startingAt;
+                Application.DoEvents();
+                ((Button)dialog.Controls.Find("btnOK", true)[0]).PerformClick();
+            };
+            timer.Start();
+            action();
+            Application.DoEvents();
+            timer.Dispose();
+            return dialogs;
         }
 
         /// <summary>The data file as the app server stores it.</summary>

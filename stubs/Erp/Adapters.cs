@@ -167,9 +167,14 @@ namespace Erp.Adapters
         private static void Store(DataTable table, DataRow row, string key)
         {
             DataRow stored = table.AsEnumerable().FirstOrDefault(r => Equals(r[key], row[key]));
-            if (stored == null)
-                stored = table.Rows.Add();
+            if (stored != null)
+            {
+                AppServerData.Copy(row, stored);
+                return;
+            }
+            stored = table.NewRow();
             AppServerData.Copy(row, stored);
+            table.Rows.Add(stored);
         }
 
         /// <summary>Removes the set and its values from the store and from the data.</summary>

@@ -5,6 +5,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Ice.Lib.ExtendedProps;
 using Infragistics.Win.UltraWinGrid;
@@ -73,6 +74,12 @@ namespace Ice.Lib.Framework
         protected override void OnValidated(EventArgs e)
         {
             base.OnValidated(e);
+            CommitEdit();
+        }
+
+        /// <summary>Writes the typed text to the view's current row, unless it is already there.</summary>
+        internal void CommitEdit()
+        {
             if (view != null && !refreshing && view.HasRow && Text != Convert.ToString(view.Value(column)))
                 view.SetValue(column, Text);
         }
@@ -273,17 +280,27 @@ namespace Ice.Lib.Framework
 
         public void RefreshBinding()
         {
+            if (IsDisposed || Disposing)
+                return;
             refreshing = true;
+            if (Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow) != view.dataView.Count)
+            {
+                DataSource = null;
+                DataSource = view.dataView;
+            }
             InitializeRows();
             ApplyRules();
-            if (view.HasRow && view.Row < Rows.Count && Columns.Count > 0 && (CurrentCell == null || CurrentCell.RowIndex != view.Row))
-                CurrentCell = Rows[view.Row].Cells[FirstDisplayedColumn().Index];
+            DataGridViewColumn shown = Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            if (Visible && view.HasRow && view.Row < Rows.Count && shown != null && (CurrentCell == null || CurrentCell.RowIndex != view.Row))
+                CurrentCell = Rows[view.Row].Cells[shown.Index];
             refreshing = false;
         }
 
-        private DataGridViewColumn FirstDisplayedColumn()
+        protected override void OnVisibleChanged(EventArgs e)
         {
-            return Columns.GetFirstColumn(DataGridViewElementStates.Visible) ?? Columns[0];
+            base.OnVisibleChanged(e);
+            if (Visible && view != null)
+                RefreshBinding();
         }
 
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
@@ -304,6 +321,8 @@ namespace Ice.Lib.Framework
                     continue;
                 foreach (DataGridViewCell cell in row.Cells)
                 {
+                    if (cell.OwningColumn == null)
+                        continue;
                     SettingStyle style = view.StyleAt(cell.OwningColumn.Name, row.Index);
                     if (!cell.OwningColumn.ReadOnly)
                         cell.ReadOnly = (style & SettingStyle.Disabled) != 0;

@@ -118,10 +118,20 @@ namespace Ice.Lib.Framework
             base.OnLoad(e);
         }
 
+        private static Control FocusedControl(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+                if (child.ContainsFocus)
+                    return child.Focused ? child : FocusedControl(child);
+            return null;
+        }
+
         private void ToolClick(object sender, ToolClickEventArgs e)
         {
-            // A click on a tool takes no focus, so the edit in the active control is committed first.
-            Validate();
+            // A click on a tool takes no focus, so the edit in the focused text box is committed first.
+            var focused = FocusedControl(this) as EpiTextBox;
+            if (focused != null)
+                focused.CommitEdit();
             switch (e.Tool.Key)
             {
                 case "NewTool": OnClickNew(); break;

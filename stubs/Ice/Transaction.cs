@@ -181,6 +181,7 @@ namespace Ice.Lib.Framework
         private readonly List<IEpiBindable> bindings = new List<IEpiBindable>();
         private ChildDataView view;
         private string parentColumn, childColumn;
+        private bool rowChanging;
 
         public EpiDataView()
         {
@@ -251,8 +252,12 @@ namespace Ice.Lib.Framework
         {
             int row = Math.Max(-1, Math.Min(args.Row, view.Count - 1));
             int lastRow = Row;
-            if (row != lastRow && EpiRowChanging != null)
+            if (row != lastRow && EpiRowChanging != null && !rowChanging)
+            {
+                rowChanging = true;
                 EpiRowChanging(new EpiRowChangingArgs(this, lastRow, row));
+                rowChanging = false;
+            }
             Row = row;
             if (EpiViewNotification != null)
                 EpiViewNotification(this, args);
@@ -301,6 +306,7 @@ namespace Ice.Lib.Framework
         {
             Transaction.LastView = this;
             DataRow row = view[Row].Row;
+            object before = row[column];
             try
             {
                 row[column] = value;
@@ -308,6 +314,8 @@ namespace Ice.Lib.Framework
             catch (Exception)
             {
                 row.CancelEdit();
+                if (!Equals(row[column], before))
+                    row[column] = before;
             }
             foreach (IEpiBindable binding in bindings)
                 binding.RefreshBinding();

@@ -119,7 +119,8 @@ namespace Infragistics.Win.UltraWinDock
                 if (groupSettings.TabLocation == Location.Bottom)
                     tabs.Alignment = TabAlignment.Bottom;
                 Control host = null;
-                foreach (DockableControlPane pane in area.Panes.OfType<DockableControlPane>())
+                List<DockableControlPane> panes = area.Panes.OfType<DockableControlPane>().ToList();
+                foreach (DockableControlPane pane in panes)
                 {
                     Control window = pane.Control.Parent ?? pane.Control;
                     host = host ?? window.Parent;
@@ -128,7 +129,11 @@ namespace Infragistics.Win.UltraWinDock
                     pane.Page.Controls.Add(window);
                     tabs.TabPages.Add(pane.Page);
                 }
-                tabs.SelectedIndexChanged += (sender, e) => LastActivated = ControlPanes.FirstOrDefault(p => p.Page == tabs.SelectedTab);
+                tabs.SelectedIndexChanged += (sender, e) =>
+                {
+                    if (tabs.SelectedIndex >= 0 && tabs.SelectedIndex < panes.Count)
+                        LastActivated = panes[tabs.SelectedIndex];
+                };
                 if (host != null)
                     host.Controls.Add(tabs);
             }
