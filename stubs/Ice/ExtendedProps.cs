@@ -38,7 +38,7 @@ namespace Ice.Lib.ExtendedProps
         }
     }
 
-    /// <summary>A condition on a column ("Col" of its view, "View.Col" of another view) or a constant.</summary>
+    /// <summary>A condition on a column of the row ("Col" or "View.Col" of its own view), on the current row of another view ("View.Col"), or a constant.</summary>
     public class RowRule
     {
         private readonly object column;
@@ -62,10 +62,10 @@ namespace Ice.Lib.ExtendedProps
             if (name != null)
             {
                 string[] parts = name.Split('.');
-                if (parts.Length > 1)
+                if (parts.Length > 1 && !string.Equals(parts[0], view.ViewName, StringComparison.OrdinalIgnoreCase))
                     actual = view.Transaction.View(parts[0]).Value(parts[1]);
                 else
-                    actual = row >= 0 && row < view.dataView.Count ? view.dataView[row][name] : null;
+                    actual = row >= 0 && row < view.dataView.Count ? view.dataView[row][parts[parts.Length - 1]] : null;
             }
             bool equal = actual != null && actual != DBNull.Value && string.Equals(Convert.ToString(actual), Convert.ToString(value), StringComparison.OrdinalIgnoreCase);
             return condition == RuleCondition.Equals ? equal : !equal;

@@ -136,8 +136,10 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 editor = value;
-                if (value is CheckEditor)
-                    Replace(new DataGridViewCheckBoxCell { TrueValue = "true", FalseValue = "false" });
+                if (value is CheckEditor && !(GridCell is CheckCell))
+                    Replace(new CheckCell());
+                if (value is DateTimeEditor && !(GridCell is DateCell))
+                    Replace(new DateCell());
             }
         }
 
@@ -147,7 +149,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 valueList = value;
-                var combo = new DataGridViewComboBoxCell { ValueMember = "DataValue", DisplayMember = "DisplayText" };
+                var combo = GridCell as DataGridViewComboBoxCell ?? new DataGridViewComboBoxCell { ValueMember = "DataValue", DisplayMember = "DisplayText" };
                 combo.DataSource = value.ValueListItems;
                 Replace(combo);
             }
@@ -155,11 +157,56 @@ namespace Infragistics.Win.UltraWinGrid
 
         private void Replace(DataGridViewCell replacement)
         {
+            if (replacement == GridCell)
+                return;
             DataGridViewRow row = GridCell.OwningRow;
             int index = GridCell.ColumnIndex;
             replacement.Tag = this;
-            row.Cells[index] = replacement;
+            row.Cells.RemoveAt(index);
+            row.Cells.Insert(index, replacement);
             GridCell = replacement;
+        }
+    }
+
+    /// <summary>A check box over a text value "true"/"false": a click toggles it.</summary>
+    public class CheckCell : DataGridViewTextBoxCell
+    {
+        private bool IsChecked { get { return string.Equals(Convert.ToString(Value), "true", StringComparison.OrdinalIgnoreCase); } }
+
+        protected override void Paint(System.Drawing.Graphics graphics, System.Drawing.Rectangle clipBounds, System.Drawing.Rectangle cellBounds, int rowIndex,
+            DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle,
+            DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+        {
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, cellState, value, "", errorText, cellStyle, advancedBorderStyle, paintParts);
+            var box = new System.Drawing.Rectangle(cellBounds.X + 4, cellBounds.Y + (cellBounds.Height - 13) / 2, 13, 13);
+            ControlPaint.DrawCheckBox(graphics, box, IsChecked ? ButtonState.Checked : ButtonState.Normal);
+        }
+
+        protected override void OnClick(DataGridViewCellEventArgs e)
+        {
+            base.OnClick(e);
+            if (!ReadOnly)
+                Value = IsChecked ? "false" : "true";
+        }
+
+        public override System.Type EditType { get { return null; } }
+    }
+
+    /// <summary>A date entry: the text typed reaches the cell through the editor's DataFilter (EditorToOwner).</summary>
+    public class DateCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            var editor = UltraGridCell.For(this).Editor as DateTimeEditor;
+            if (editor != null && editor.DataFilter != null)
+            {
+                var args = new EditorDataFilterConvertArgs(formattedValue, ConversionDirection.EditorToOwner);
+                object value = editor.DataFilter.Convert(args);
+                if (args.Handled)
+                    return value ?? DBNull.Value;
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 
@@ -233,18 +280,27 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellValidating(e);
         }
 
+        /// <summary>A value list cell shows its item's display text.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            ValueList list = UltraGridCell.For(this[e.ColumnIndex, e.RowIndex]).ValueList;
+            ValueListItem item = list == null ? null : list.ValueListItems.Find(i => Equals(Convert.ToString(i.DataValue), Convert.ToString(e.Value)));
+            if (item != null)
+            {
+                e.Value = item.DisplayText;
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
+        }
+
         protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
         {
-            var date = UltraGridCell.For(this[e.ColumnIndex, e.RowIndex]).Editor as DateTimeEditor;
-            if (date != null && date.DataFilter != null)
+            UltraGridCell cell = UltraGridCell.For(this[e.ColumnIndex, e.RowIndex]);
+            ValueListItem item = cell.ValueList == null ? null : cell.ValueList.ValueListItems.Find(i => i.DisplayText == Convert.ToString(e.Value));
+            if (item != null)
             {
-                var args = new EditorDataFilterConvertArgs(e.Value, ConversionDirection.EditorToOwner);
-                object value = date.DataFilter.Convert(args);
-                if (args.Handled)
-                {
-                    e.Value = value ?? DBNull.Value;
-                    e.ParsingApplied = true;
-                }
+                e.Value = item.DataValue;
+                e.ParsingApplied = true;
             }
             base.OnCellParsing(e);
         }
