@@ -42,6 +42,8 @@ namespace Tests
 
                 Assert.True(screen.TypeCell("Lot note", "Twenty characters ok"));
                 Assert.Equal("Twenty characters ok", screen.GridValues()["Lot note"]);
+                Assert.True(screen.TypeCell("Colour", "Blue"));
+                Assert.Equal("BLU", screen.GridValues()["Colour"]);
             }
         }
 

@@ -149,7 +149,7 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 valueList = value;
-                var combo = GridCell as DataGridViewComboBoxCell ?? new DataGridViewComboBoxCell { ValueMember = "DataValue", DisplayMember = "DisplayText" };
+                var combo = GridCell as ValueListCell ?? new ValueListCell { ValueMember = "DataValue", DisplayMember = "DisplayText" };
                 combo.DataSource = value.ValueListItems;
                 Replace(combo);
             }
@@ -190,6 +190,17 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public override System.Type EditType { get { return null; } }
+    }
+
+    /// <summary>A drop-down of the cell's value list: the item chosen by its text stores its data value.</summary>
+    public class ValueListCell : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            ValueListItem item = UltraGridCell.For(this).ValueList.ValueListItems.Find(i => i.DisplayText == Convert.ToString(formattedValue));
+            return item != null ? item.DataValue : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
     }
 
     /// <summary>A date entry: the text typed reaches the cell through the editor's DataFilter (EditorToOwner).</summary>
@@ -291,18 +302,6 @@ namespace Infragistics.Win.UltraWinGrid
                 e.FormattingApplied = true;
             }
             base.OnCellFormatting(e);
-        }
-
-        protected override void OnCellParsing(DataGridViewCellParsingEventArgs e)
-        {
-            UltraGridCell cell = UltraGridCell.For(this[e.ColumnIndex, e.RowIndex]);
-            ValueListItem item = cell.ValueList == null ? null : cell.ValueList.ValueListItems.Find(i => i.DisplayText == Convert.ToString(e.Value));
-            if (item != null)
-            {
-                e.Value = item.DataValue;
-                e.ParsingApplied = true;
-            }
-            base.OnCellParsing(e);
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
