@@ -65,9 +65,8 @@ namespace Ice.Lib.Framework
         {
             refreshing = true;
             Text = Convert.ToString(view.Value(column));
-            SettingStyle style = view.StyleAt(column, view.Row);
             ReadOnly = !view.HasRow || view.IsReadOnly(column);
-            Enabled = (style & SettingStyle.Disabled) == 0;
+            Enabled = !view.IsDisabled(column);
             refreshing = false;
         }
 
@@ -108,7 +107,7 @@ namespace Ice.Lib.Framework
             refreshing = true;
             object value = view.Value(column);
             Checked = value is bool && (bool)value;
-            Enabled = view.HasRow && !view.IsReadOnly(column) && (view.StyleAt(column, view.Row) & SettingStyle.Disabled) == 0;
+            Enabled = view.HasRow && !view.IsReadOnly(column) && !view.IsDisabled(column);
             refreshing = false;
         }
 
@@ -137,7 +136,7 @@ namespace Ice.Lib.Framework
 
         public void RefreshBinding()
         {
-            Enabled = view.HasRow && (view.StyleAt(column, view.Row) & SettingStyle.Disabled) == 0;
+            Enabled = view.HasRow && !view.IsDisabled(column);
         }
     }
 
@@ -194,12 +193,7 @@ namespace Ice.Lib.Framework
 
     public class EpiTreeBinding
     {
-        public EpiTreeBinding(string binding, int imageIndex)
-        {
-            Binding = binding;
-            ImageIndex = imageIndex;
-        }
-        public string Binding { get; private set; }
+        public EpiTreeBinding(string binding, int imageIndex) { ImageIndex = imageIndex; }
         public int ImageIndex { get; private set; }
     }
 

@@ -23,22 +23,10 @@ namespace Ice.Lib.Framework
 
     public class EpiRowChangingArgs : EventArgs
     {
-        public EpiRowChangingArgs(EpiDataView view, int currentRow, int proposedRow)
-        {
-            CurrentView = view;
-            CurrentRow = currentRow;
-            ProposedRow = proposedRow;
-        }
-        public EpiDataView CurrentView { get; private set; }
-        public int CurrentRow { get; private set; }
-        public int ProposedRow { get; private set; }
     }
 
     public class EpiRowChangedArgs : EventArgs
     {
-        public EpiRowChangedArgs(EpiDataView view, int lastRow) { CurrentView = view; LastRow = lastRow; }
-        public EpiDataView CurrentView { get; private set; }
-        public int LastRow { get; private set; }
     }
 
     public class EpiNodeChangedArgs : EventArgs
@@ -49,18 +37,11 @@ namespace Ice.Lib.Framework
 
     public class EpiNotifyArgs : EventArgs
     {
-        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) : this(sender, row, 0) { NotifyType = type; }
+        public EpiNotifyArgs(object sender, int row, EpiTransaction.NotifyType type) : this(sender, row, 0, false) { }
         public EpiNotifyArgs(object sender, int row, int column) : this(sender, row, column, false) { }
-        public EpiNotifyArgs(object sender, int row, int column, bool forceNotify)
-        {
-            Sender = sender;
-            Row = row;
-            Column = column;
-        }
-        public object Sender { get; private set; }
+        public EpiNotifyArgs(object sender, int row, int column, bool forceNotify) { Row = row; }
+        /// <summary>The row the view moves to.</summary>
         public int Row { get; private set; }
-        public int Column { get; private set; }
-        public EpiTransaction.NotifyType NotifyType { get; private set; }
     }
 
     /// <summary>The type of EpiTransaction.PrimaryAdapter; no adapter here is a primary one.</summary>
@@ -88,7 +69,6 @@ namespace Ice.Lib.Framework
         public string Name { get { return GetType().FullName; } }
         public EpiBaseAdapter PrimaryAdapter { get { return null; } }
         public UltraStatusPanel StatusPanel { get; set; }
-        public TransactionEvent CurrentEvent { get; private set; }
         /// <summary>This host asks nothing, so no answer is ever a rejection.</summary>
         public bool DialogReject { get { return false; } }
         public event EpiViewChanging EpiViewChanging;
@@ -121,7 +101,8 @@ namespace Ice.Lib.Framework
             views.Add(view);
         }
 
-        public void SetCurrentEvent(TransactionEvent transactionEvent) { CurrentEvent = transactionEvent; }
+        /// <summary>The host enables its buttons by the current event; this stand-in has nothing to enable.</summary>
+        public void SetCurrentEvent(TransactionEvent transactionEvent) { }
         public bool ConfirmUpdate() { return true; }
         public bool ConfirmUndo() { return true; }
         public bool ConfirmDelete() { return true; }
@@ -255,18 +236,18 @@ namespace Ice.Lib.Framework
             if (row != lastRow && EpiRowChanging != null && !rowChanging)
             {
                 rowChanging = true;
-                EpiRowChanging(new EpiRowChangingArgs(this, lastRow, row));
+                EpiRowChanging(new EpiRowChangingArgs());
                 rowChanging = false;
             }
             Row = row;
             if (EpiViewNotification != null)
                 EpiViewNotification(this, args);
             if (row != lastRow && EpiRowChanged != null)
-                EpiRowChanged(new EpiRowChangedArgs(this, lastRow));
+                EpiRowChanged(new EpiRowChangedArgs());
             foreach (EpiDataView child in children)
             {
                 child.view.ApplyFilter();
-                child.Refresh(new EpiNotifyArgs(args.Sender, child.view.Count > 0 ? 0 : -1, EpiTransaction.NotifyType.Initialize));
+                child.Refresh(new EpiNotifyArgs(this, child.view.Count > 0 ? 0 : -1, EpiTransaction.NotifyType.Initialize));
             }
             foreach (IEpiBindable binding in bindings)
                 binding.RefreshBinding();
@@ -289,6 +270,12 @@ namespace Ice.Lib.Framework
         {
             DataColumn dataColumn = view.Table.Columns[column];
             return dataColumn != null && true.Equals(dataColumn.ExtendedProperties["ReadOnly"]);
+        }
+
+        /// <summary>True when a row rule disables the column at the current row.</summary>
+        internal bool IsDisabled(string column)
+        {
+            return (StyleAt(column, Row) & SettingStyle.Disabled) != 0;
         }
 
         /// <summary>The settings the view's row rules give the column at that row.</summary>

@@ -34,7 +34,6 @@ namespace Infragistics.Win.UltraWinDock
     {
         public string Key { get; set; }
         public string Text { get; set; }
-        public string TextTab { get; set; }
         public Size Size { get; set; }
     }
 
@@ -124,7 +123,7 @@ namespace Infragistics.Win.UltraWinDock
                 {
                     Control window = pane.Control.Parent ?? pane.Control;
                     host = host ?? window.Parent;
-                    pane.Page = new TabPage(pane.TextTab ?? pane.Text ?? pane.Key) { Name = pane.Key };
+                    pane.Page = new TabPage(pane.Text ?? pane.Key) { Name = pane.Key };
                     window.Dock = DockStyle.Fill;
                     pane.Page.Controls.Add(window);
                     tabs.TabPages.Add(pane.Page);

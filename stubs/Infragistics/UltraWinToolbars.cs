@@ -25,8 +25,6 @@ namespace Infragistics.Win.UltraWinToolbars
         private readonly AppearanceHolder small = new AppearanceHolder();
         public SharedProps() { Visible = true; }
         public string Caption { get; set; }
-        public string ToolTipText { get; set; }
-        public string Category { get; set; }
         public bool Visible { get; set; }
         public Shortcut Shortcut { get; set; }
         public AppearanceHolder AppearancesLarge { get { return large; } }
@@ -85,7 +83,6 @@ namespace Infragistics.Win.UltraWinToolbars
         private readonly ToolsCollection tools = new ToolsCollection();
         public UltraToolbar(string key) { Key = key; }
         public string Key { get; private set; }
-        public string Text { get; set; }
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }
         public Size FloatingSize { get; set; }
@@ -198,7 +195,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 items.Add(new ToolStripSeparator());
             item.Name = root.Key;
             item.Text = props.Caption ?? "";
-            item.ToolTipText = props.ToolTipText;
             item.Visible = props.Visible;
             Appearance image = props.AppearancesSmall.Appearance;
             if (image != null && image.Image is int && ImageListSmall != null)

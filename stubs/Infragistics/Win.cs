@@ -14,8 +14,6 @@ namespace Infragistics.Win
     public class Appearance
     {
         public object Image { get; set; }
-        public string TextHAlignAsString { get; set; }
-        public string TextVAlignAsString { get; set; }
     }
 
     public interface IEditorDataFilter
