@@ -145,19 +145,14 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             Control host = container.Controls.OfType<UltraToolbarsDockArea>().FirstOrDefault(a => a.ToolbarsManager == this && a.DockedPosition == DockedPosition.Top) ?? container;
             int height = 0;
-            foreach (var row in toolbars.GroupBy(t => t.DockedRow).OrderByDescending(g => g.Key))
+            foreach (UltraToolbar toolbar in toolbars.OrderByDescending(t => t.DockedRow).ThenByDescending(t => t.DockedColumn))
             {
-                bool menu = row.All(t => t.NonInheritedTools.All(tool => tool is PopupMenuTool));
+                bool menu = toolbar.NonInheritedTools.All(tool => tool is PopupMenuTool);
                 ToolStrip strip = menu ? new MenuStrip() : new ToolStrip();
                 strip.Dock = DockStyle.Top;
                 strip.ImageList = ImageListSmall;
-                foreach (UltraToolbar toolbar in row.OrderBy(t => t.DockedColumn))
-                {
-                    if (strip.Items.Count > 0)
-                        strip.Items.Add(new ToolStripSeparator());
-                    foreach (ToolBase tool in toolbar.NonInheritedTools)
-                        AddItem(strip.Items, tool, menu);
-                }
+                foreach (ToolBase tool in toolbar.NonInheritedTools)
+                    AddItem(strip.Items, tool, menu);
                 host.Controls.Add(strip);
                 height += strip.PreferredSize.Height;
             }
@@ -184,8 +179,9 @@ namespace Infragistics.Win.UltraWinToolbars
                 Control control = Find(container, holder.ControlName);
                 if (control == null)
                     return;
+                control.Location = Point.Empty;
                 control.Visible = true;
-                item = new ToolStripControlHost(control);
+                item = new ToolStripControlHost(control) { Size = control.Size };
             }
             else if (inMenu)
                 item = new ToolStripMenuItem { ShortcutKeys = (Keys)props.Shortcut };
