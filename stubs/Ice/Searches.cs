@@ -52,9 +52,18 @@ namespace Ice.Lib.Searches
             CancelButton = cancel;
             grid.DataSource = rows;
             grid.CellDoubleClick += (sender, e) => { DialogResult = DialogResult.OK; };
+            grid.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode == Keys.Enter)
+                {
+                    e.Handled = true;
+                    DialogResult = DialogResult.OK;
+                }
+            };
             Controls.Add(grid);
             Controls.Add(top);
             Controls.Add(buttons);
+            ActiveControl = startingAt;
         }
 
         /// <summary>The chosen row, or null.</summary>
