@@ -58,7 +58,7 @@ namespace Ice.Lib.Framework
             RecordInsertCanceledNowDeletingEvent, DeletingEvent, RecordInsertCanceledEvent, RecordRefreshing, OnClosing
         }
 
-        public enum NotifyType { Initialize, AddRow, DeleteRow, UpdateRow }
+        public enum NotifyType { Initialize, AddRow }
 
         private readonly List<EpiDataView> views = new List<EpiDataView>();
         private readonly Stack<string> statusTexts = new Stack<string>();
