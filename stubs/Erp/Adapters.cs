@@ -151,10 +151,6 @@ namespace Erp.Adapters
         public bool MasterUpdate()
         {
             DataSet store = AppServerData.Load();
-            foreach (DataRow row in data.DynAttrValueSet.Rows)
-                row["RowMod"] = "";
-            foreach (DataRow row in data.DynAttrValue.Rows)
-                row["RowMod"] = "";
             foreach (DataRow row in data.DynAttrValueSet.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged))
                 Store(store.Tables["DynAttrValueSet"], row, "AttributeSetID");
             foreach (DataRow row in data.DynAttrValue.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged))
@@ -164,8 +160,10 @@ namespace Erp.Adapters
             return true;
         }
 
+        /// <summary>Clears the row's RowMod and writes it to the store's table, over the stored row with the same key.</summary>
         private static void Store(DataTable table, DataRow row, string key)
         {
+            row["RowMod"] = "";
             DataRow stored = table.AsEnumerable().FirstOrDefault(r => Equals(r[key], row[key]));
             if (stored != null)
             {

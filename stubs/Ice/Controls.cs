@@ -256,6 +256,7 @@ namespace Ice.Lib.Framework
     {
         private EpiDataView view;
         private bool refreshing;
+        private Font boldFont;
 
         public string EpiGuid { get; set; }
         public string EpiBinding { get; set; }
@@ -321,7 +322,7 @@ namespace Ice.Lib.Framework
                     if (!cell.OwningColumn.ReadOnly)
                         cell.ReadOnly = (style & SettingStyle.Disabled) != 0;
                     if ((style & SettingStyle.Bold) != 0)
-                        cell.Style.Font = new Font(Font, FontStyle.Bold);
+                        cell.Style.Font = boldFont ?? (boldFont = new Font(Font, FontStyle.Bold));
                 }
             }
         }
