@@ -5,7 +5,7 @@ using System;
 namespace Ice.Lib.Customization
 {
     public enum Configurables { Form }
-    public enum Constraints { None, Licensed }
+    public enum Constraints { Licensed }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class UserConfigurableAttribute : Attribute

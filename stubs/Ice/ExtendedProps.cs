@@ -7,7 +7,7 @@ using Ice.Lib.Framework;
 
 namespace Ice.Lib.ExtendedProps
 {
-    public enum RuleCondition { Equals, NotEqual }
+    public enum RuleCondition { Equals }
 
     [Flags]
     public enum SettingStyle { Disabled = 1, Bold = 2 }
@@ -42,14 +42,12 @@ namespace Ice.Lib.ExtendedProps
     public class RowRule
     {
         private readonly object column;
-        private readonly RuleCondition condition;
         private readonly object value;
         private readonly List<RuleAction> actions = new List<RuleAction>();
 
         public RowRule(object column, RuleCondition condition, object value)
         {
             this.column = column;
-            this.condition = condition;
             this.value = value;
         }
 
@@ -67,8 +65,7 @@ namespace Ice.Lib.ExtendedProps
                 else
                     actual = row >= 0 && row < view.dataView.Count ? view.dataView[row][parts[parts.Length - 1]] : null;
             }
-            bool equal = actual != null && actual != DBNull.Value && string.Equals(Convert.ToString(actual), Convert.ToString(value), StringComparison.OrdinalIgnoreCase);
-            return condition == RuleCondition.Equals ? equal : !equal;
+            return actual != null && actual != DBNull.Value && string.Equals(Convert.ToString(actual), Convert.ToString(value), StringComparison.OrdinalIgnoreCase);
         }
 
         internal SettingStyle StyleFor(string view, string column)

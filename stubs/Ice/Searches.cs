@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace Ice.Lib.Searches
 {
     public enum SearchMode { AutoSearch, ShowDialog }
-    public enum DataSetMode { RowsDataSet, ListDataSet }
-    public enum SelectMode { SingleSelect, MultiSelect }
+    public enum DataSetMode { RowsDataSet }
+    public enum SelectMode { SingleSelect }
 
     public class SearchOptions
     {

@@ -11,9 +11,9 @@ using Infragistics.Win.UltraWinTabs;
 
 namespace Infragistics.Win.UltraWinDock
 {
-    public enum DockedLocation { Floating, DockedLeft, DockedRight, DockedTop, DockedBottom }
-    public enum ChildPaneStyle { Default, TabGroup, HorizontalSplit, VerticalSplit }
-    public enum Location { Top, Bottom, Left, Right }
+    public enum DockedLocation { DockedLeft, DockedTop }
+    public enum ChildPaneStyle { Default, TabGroup }
+    public enum Location { Top, Bottom }
 
     public class GroupSettings
     {

@@ -6,7 +6,7 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public enum NumericType { Integer, Double, Decimal }
+    public enum NumericType { Integer, Decimal }
 
     /// <summary>Numeric entry: MaskInput's 'n' digits before and after the point, and MaxValue.</summary>
     public class UltraNumericEditor

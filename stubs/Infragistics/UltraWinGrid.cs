@@ -10,11 +10,11 @@ using Infragistics.Win.UltraWinEditors;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public enum UltraComboStyle { DropDown, DropDownList }
-    public enum HeaderClickAction { Default, SortSingle, SortMulti, Select }
-    public enum ViewStyle { SingleBand, MultiBand }
-    public enum ViewStyleBand { Vertical, Horizontal, OutlookGroupBy }
-    public enum UpdateMode { OnUpdate, OnRowChange, OnCellChange }
+    public enum UltraComboStyle { DropDownList }
+    public enum HeaderClickAction { SortSingle }
+    public enum ViewStyle { SingleBand }
+    public enum ViewStyleBand { OutlookGroupBy }
+    public enum UpdateMode { OnUpdate }
     public enum AllowAddNew { Default, No, Yes }
 
     public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
@@ -60,10 +60,8 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly ColumnsCollection columns = new ColumnsCollection();
         public UltraGridBand(string key, int parentIndex)
         {
-            Key = key;
             ColHeadersVisible = true;
         }
-        public string Key { get; private set; }
         public bool ColHeadersVisible { get; set; }
         public UltraGridOverride Override { get { return bandOverride; } }
         public ColumnsCollection Columns { get { return columns; } }

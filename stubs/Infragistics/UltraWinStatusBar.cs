@@ -7,8 +7,8 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
 {
-    public enum PanelSizingMode { Fixed, Automatic, Spring }
-    public enum PanelStyle { Text, Date, Time }
+    public enum PanelSizingMode { Automatic, Spring }
+    public enum PanelStyle { Date, Time }
 
     public class UltraStatusPanel
     {

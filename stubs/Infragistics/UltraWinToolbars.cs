@@ -11,8 +11,8 @@ using System.Windows.Forms;
 namespace Infragistics.Win.UltraWinToolbars
 {
     public enum DockedPosition { Top, Bottom, Left, Right }
-    public enum DropDownArrowStyle { Standard, Segmented, None }
-    public enum StateButtonMenuDisplayStyle { DisplayCheckmark, DisplayToolImage }
+    public enum DropDownArrowStyle { Standard, Segmented }
+    public enum StateButtonMenuDisplayStyle { DisplayCheckmark }
 
     public class AppearanceHolder
     {

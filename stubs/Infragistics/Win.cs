@@ -5,10 +5,10 @@ using System.Collections.Generic;
 
 namespace Infragistics.Win
 {
-    public enum AutoCompleteMode { Default, None, Append, Suggest, SuggestAppend }
-    public enum UIElementBorderStyle { Default, None, Etched, Rounded1, Solid }
-    public enum DefaultableBoolean { Default, True, False }
-    public enum ConversionDirection { EditorToOwner, OwnerToEditor, EditorToDisplay, DisplayToEditor }
+    public enum AutoCompleteMode { Append, Suggest }
+    public enum UIElementBorderStyle { None, Etched, Rounded1 }
+    public enum DefaultableBoolean { False }
+    public enum ConversionDirection { EditorToOwner }
 
     /// <summary>Style holder; styling is not rendered by this replacement.</summary>
     public class Appearance
@@ -81,10 +81,10 @@ namespace Infragistics.Win
 
 namespace Infragistics.Win.UltraWinMaskedEdit
 {
-    public enum MaskMode { Raw, IncludeLiterals, IncludePromptChars, IncludeBoth }
+    public enum MaskMode { IncludeLiterals }
 }
 
 namespace Infragistics.Win.UltraWinTabs
 {
-    public enum TabStyle { Default, Flat, Office2007Ribbon }
+    public enum TabStyle { Flat }
 }
