@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Erp.Adapters;
+using Ice.Lib.Framework;
 using Xunit;
 
 namespace Tests
@@ -23,6 +24,9 @@ namespace Tests
             {
                 Assert.Equal(new[] { "Fabric rolls", "Steel plate" }, screen.ClassCombo.Items.Cast<string>());
                 Assert.Equal("FABRIC", screen.ClassCombo.Value);
+                screen.Dock.ActivateSheet("mainPanel");
+                Assert.False(screen.Grid.AllowUserToAddRows);
+                Assert.Equal(0, screen.Grid.Rows.Count);
             }
         }
 
@@ -67,7 +71,7 @@ namespace Tests
             {
                 screen.Click("NewTool");
                 screen.Type(screen.Detail.txtShortDescription, "Green felt");
-                Assert.True(screen.TypeCell("Lot note", "Felt lot 3"));
+                screen.TypeCell("Lot note", "Felt lot 3", endEdit: false);
                 screen.Click("SaveTool");
 
                 DataSet store = screen.Stored();
@@ -175,16 +179,22 @@ namespace Tests
         }
 
         [Fact]
-        public void AContextLaunchLoadsTheSetAndTheNextSearchOnlyEndsIt()
+        public void AContextLaunchLoadsTheSetThenTheScreenWorksAsUsual()
         {
-            var launch = new Dictionary<string, string> { { "AttrClassID", "FABRIC" }, { "AttributeSetID", "2" } };
+            var launch = new Dictionary<string, string> { { "AttrClassID", "STEEL" }, { "AttributeSetID", "3" } };
             using (var screen = new Screen(launch))
             {
-                Assert.Equal("Blue canvas", screen.Trans.KeyField);
+                Assert.Equal("Plate 10mm", screen.Trans.KeyField);
                 Assert.Equal("mainPanel", screen.Dock.EpiSelectedSheet);
-                Assert.Equal(0, screen.Search(() => screen.Click("PrimarySearchTool"), "Red"));
-                Assert.Equal(1, screen.Search(() => screen.Click("PrimarySearchTool"), "Red"));
-                Assert.Equal("Red denim", screen.Trans.KeyField);
+                screen.Detail.txtShortDescription.Focus();
+                screen.Click("NewTool");
+                Assert.True(screen.Trans.IsNew());
+                Assert.Single(((EpiTreeViewPanel)screen.Field("epiTreeViewPanel1")).EpiTreeView.Nodes);
+                Assert.True(screen.ClassCombo.ReadOnly);
+
+                screen.Click("UndoTool");
+                Assert.Equal(1, screen.Search(() => screen.Click("PrimarySearchTool"), "Plate"));
+                Assert.Equal("Plate 10mm", screen.Trans.KeyField);
             }
         }
 
@@ -207,7 +217,7 @@ namespace Tests
             {
                 screen.Search(() => screen.Click("PrimarySearchTool"), "Red");
                 screen.Dock.ActivateSheet("detail");
-                var tree = ((Ice.Lib.Framework.EpiTreeViewPanel)screen.Field("epiTreeViewPanel1")).EpiTreeView;
+                var tree = ((EpiTreeViewPanel)screen.Field("epiTreeViewPanel1")).EpiTreeView;
                 Assert.Equal("Red denim", tree.Nodes[0].Text);
                 tree.SelectedNode = null;
                 tree.SelectedNode = tree.Nodes[0];

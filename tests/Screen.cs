@@ -83,14 +83,16 @@ namespace Tests
             Application.DoEvents();
         }
 
-        /// <summary>Types into a grid cell and ends the edit; false when the cell refused it.</summary>
-        public bool TypeCell(string label, string text)
+        /// <summary>Types into a grid cell and ends the edit, unless it is to stay in edit; false when the cell refused it.</summary>
+        public bool TypeCell(string label, string text, bool endEdit = true)
         {
             DataGridViewRow row = Grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["FieldLabel"].Value) == label);
             Grid.Focus();
             Grid.CurrentCell = row.Cells["FieldValue"];
             Grid.BeginEdit(true);
             Grid.EditingControl.Text = text;
+            if (!endEdit)
+                return true;
             bool ended = Grid.EndEdit();
             if (!ended)
                 Grid.CancelEdit();

@@ -115,23 +115,36 @@ namespace Ice.Lib.Framework
                 foreach (EpiDataView view in transaction.Views.Where(v => v.NewMenuKey != null))
                     AddTool(view.NewMenuKey, view.NewMenuCaption, "NewMenuTool", null);
             OnFormLoad();
+            // A launch with options ends with one search request, which the form uses up to finish the launch.
+            if (LaunchFormOpts != null)
+                OnClickSearch(new SearchOptions(SearchMode.AutoSearch));
             base.OnLoad(e);
+        }
+
+        /// <summary>The client disposes the screen's transaction when its form closes.</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (transaction != null)
+                transaction.Dispose();
         }
 
         private static Control FocusedControl(Control parent)
         {
             foreach (Control child in parent.Controls)
                 if (child.ContainsFocus)
-                    return child.Focused ? child : FocusedControl(child);
+                    return child.Focused || child is EpiUltraGrid ? child : FocusedControl(child);
             return null;
         }
 
         private void ToolClick(object sender, ToolClickEventArgs e)
         {
-            // A click on a tool takes no focus, so the edit in the focused text box is committed first.
-            var focused = FocusedControl(this) as EpiTextBox;
-            if (focused != null)
-                focused.CommitEdit();
+            // A click on a tool takes no focus, so the edit in the focused text box or grid cell is committed first.
+            Control focused = FocusedControl(this);
+            if (focused is EpiTextBox)
+                ((EpiTextBox)focused).CommitEdit();
+            if (focused is EpiUltraGrid)
+                ((EpiUltraGrid)focused).EndEdit();
             switch (e.Tool.Key)
             {
                 case "NewTool": OnClickNew(); break;

@@ -15,7 +15,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum ViewStyle { SingleBand }
     public enum ViewStyleBand { OutlookGroupBy }
     public enum UpdateMode { OnUpdate }
-    public enum AllowAddNew { Default, No, Yes }
+    public enum AllowAddNew { No, Yes }
 
     public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
 
@@ -227,6 +227,8 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGrid()
         {
             AutoGenerateColumns = true;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
         }
 
         public UltraGridLayout DisplayLayout { get { return layout; } }
@@ -240,13 +242,13 @@ namespace Infragistics.Win.UltraWinGrid
             InitializeRows();
         }
 
-        /// <summary>Raises InitializeRow for every row, then applies the add-row setting.</summary>
+        /// <summary>Raises InitializeRow for every row, then applies the add-row setting: no add-row unless AllowAddNew is Yes.</summary>
         public void InitializeRows()
         {
             foreach (DataGridViewRow row in Rows)
                 if (!row.IsNewRow && InitializeRow != null)
                     InitializeRow(this, new InitializeRowEventArgs(new UltraGridRow(row)));
-            bool addRow = layout.Override.AllowAddNew != AllowAddNew.No;
+            bool addRow = layout.Override.AllowAddNew == AllowAddNew.Yes;
             if (AllowUserToAddRows != addRow)
                 AllowUserToAddRows = addRow;
         }

@@ -181,6 +181,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     return;
                 control.Location = Point.Empty;
                 control.Visible = true;
+                control.MinimumSize = control.Size; // the host takes the control's preferred size
                 item = new ToolStripControlHost(control) { Size = control.Size };
             }
             else if (inMenu)
