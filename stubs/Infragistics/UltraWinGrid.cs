@@ -227,7 +227,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGrid()
         {
             AutoGenerateColumns = true;
-            AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
         }
 
