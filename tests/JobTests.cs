@@ -166,15 +166,24 @@ namespace Tests
         }
 
         [Fact]
-        public void ChangingTheClassClearsTheLoadedSet()
+        public void ChangingTheClassClearsTheLoadedSetAndNewMakesOneOfTheNewClass()
         {
             using (var screen = new Screen())
             {
                 screen.Search(() => screen.Click("PrimarySearchTool"), "Red");
+                screen.Dock.ActivateSheet("mainPanel");
+                screen.Grid.Focus();
                 screen.ClassCombo.SelectedIndex = 1;
                 Assert.Equal("STEEL", screen.ClassCombo.Value);
                 Assert.Equal("", screen.Trans.KeyField);
                 Assert.Empty(screen.GridValues());
+
+                screen.ClassCombo.Focus();
+                screen.Click("NewTool");
+                Assert.True(screen.Trans.IsNew());
+                Assert.Single(((EpiTreeViewPanel)screen.Field("epiTreeViewPanel1")).EpiTreeView.Nodes);
+                Assert.Equal(new[] { "Coating", "Thickness (mm)", "Heat number", "Certified" }, screen.GridValues().Keys);
+                Assert.True(screen.ClassCombo.ReadOnly);
             }
         }
 
@@ -185,7 +194,7 @@ namespace Tests
             using (var screen = new Screen(launch))
             {
                 Assert.Equal("Plate 10mm", screen.Trans.KeyField);
-                Assert.Equal("mainPanel", screen.Dock.EpiSelectedSheet);
+                Assert.True(screen.Dock.auxMainPanel1.Visible);
                 screen.Detail.txtShortDescription.Focus();
                 screen.Click("NewTool");
                 Assert.True(screen.Trans.IsNew());
@@ -221,7 +230,7 @@ namespace Tests
                 Assert.Equal("Red denim", tree.Nodes[0].Text);
                 tree.SelectedNode = null;
                 tree.SelectedNode = tree.Nodes[0];
-                Assert.Equal("mainPanel", screen.Dock.EpiSelectedSheet);
+                Assert.True(screen.Dock.auxMainPanel1.Visible);
             }
         }
 

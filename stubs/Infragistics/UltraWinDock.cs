@@ -1,6 +1,6 @@
 // Replacement for the Infragistics WinForms control suite: Infragistics.Win.UltraWinDock. Each pane's
 // control stays where the designer put it (a DockableWindow inside a WindowDockingArea); the panes of a
-// TabGroup area are shown as the pages of a TabControl. The manager knows which pane is active.
+// TabGroup area are shown as the pages of a TabControl. The active pane is the one holding the focus.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -42,16 +42,13 @@ namespace Infragistics.Win.UltraWinDock
         public DockableControlPane(Guid id, Guid floatingParentId, int floatingIndex, Guid dockedParentId, int dockedIndex) { }
         public Control Control { get; set; }
         public Rectangle OriginalControlBounds { get; set; }
-        internal UltraDockManager Manager { get; set; }
         internal TabPage Page { get; set; }
 
-        /// <summary>Shows the pane (selecting its tab) and makes it the manager's active pane.</summary>
+        /// <summary>Shows the pane, selecting its tab.</summary>
         public void Activate()
         {
             if (Page != null)
                 ((TabControl)Page.Parent).SelectedTab = Page;
-            if (Manager != null)
-                Manager.LastActivated = this;
         }
     }
 
@@ -83,7 +80,6 @@ namespace Infragistics.Win.UltraWinDock
         public PaneSettings DefaultPaneSettings { get { return paneSettings; } }
         public Control HostControl { get; set; }
         public bool ShowCloseButton { get; set; }
-        internal DockableControlPane LastActivated { get; set; }
 
         private IEnumerable<DockableControlPane> ControlPanes
         {
@@ -96,22 +92,16 @@ namespace Infragistics.Win.UltraWinDock
             return ControlPanes.FirstOrDefault(p => p.Key == key);
         }
 
-        /// <summary>The pane holding the focus, else the one last activated.</summary>
+        /// <summary>The pane holding the control with the focus, or null when the focus is in no pane.</summary>
         public DockableControlPane ActivePane
         {
-            get { return ControlPanes.FirstOrDefault(p => p.Control != null && p.Control.ContainsFocus) ?? LastActivated; }
+            get { return ControlPanes.FirstOrDefault(p => p.Control != null && p.Control.ContainsFocus); }
         }
 
         void ISupportInitialize.BeginInit() { }
 
         void ISupportInitialize.EndInit()
         {
-            foreach (DockableControlPane pane in ControlPanes.Where(p => p.Control != null))
-            {
-                DockableControlPane entered = pane;
-                pane.Manager = this;
-                pane.Control.Enter += (sender, e) => LastActivated = entered;
-            }
             foreach (DockAreaPane area in areas.Where(a => a.ChildPaneStyle == ChildPaneStyle.TabGroup))
             {
                 var tabs = new TabControl { Dock = DockStyle.Fill };
@@ -128,11 +118,6 @@ namespace Infragistics.Win.UltraWinDock
                     pane.Page.Controls.Add(window);
                     tabs.TabPages.Add(pane.Page);
                 }
-                tabs.SelectedIndexChanged += (sender, e) =>
-                {
-                    if (tabs.SelectedIndex >= 0 && tabs.SelectedIndex < panes.Count)
-                        LastActivated = panes[tabs.SelectedIndex];
-                };
                 if (host != null)
                     host.Controls.Add(tabs);
             }
