@@ -186,7 +186,7 @@ namespace Erp.Adapters
             if (set != null)
                 set.Delete();
             AppServerData.Save(store);
-            foreach (DataRow value in data.DynAttrValue.Select("RelatedToSysRowID = '" + Convert.ToString(sysRowID).Replace("'", "''") + "'"))
+            foreach (DataRow value in AppServerData.Rows(data, "DynAttrValue", "RelatedToSysRowID", sysRowID).ToList())
                 value.Delete();
             row.Delete();
             data.AcceptChanges();
