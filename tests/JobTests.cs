@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Erp.Adapters;
-using Ice.Lib.Framework;
 using Xunit;
 
 namespace Tests
@@ -181,7 +180,7 @@ namespace Tests
                 screen.ClassCombo.Focus();
                 screen.Click("NewTool");
                 Assert.True(screen.Trans.IsNew());
-                Assert.Single(((EpiTreeViewPanel)screen.Field("epiTreeViewPanel1")).EpiTreeView.Nodes);
+                Assert.Single(screen.Tree.Nodes);
                 Assert.Equal(new[] { "Coating", "Thickness (mm)", "Heat number", "Certified" }, screen.GridValues().Keys);
                 Assert.True(screen.ClassCombo.ReadOnly);
             }
@@ -198,7 +197,7 @@ namespace Tests
                 screen.Detail.txtShortDescription.Focus();
                 screen.Click("NewTool");
                 Assert.True(screen.Trans.IsNew());
-                Assert.Single(((EpiTreeViewPanel)screen.Field("epiTreeViewPanel1")).EpiTreeView.Nodes);
+                Assert.Single(screen.Tree.Nodes);
                 Assert.True(screen.ClassCombo.ReadOnly);
 
                 screen.Click("UndoTool");
@@ -226,7 +225,7 @@ namespace Tests
             {
                 screen.Search(() => screen.Click("PrimarySearchTool"), "Red");
                 screen.Dock.ActivateSheet("detail");
-                var tree = ((EpiTreeViewPanel)screen.Field("epiTreeViewPanel1")).EpiTreeView;
+                var tree = screen.Tree;
                 Assert.Equal("Red denim", tree.Nodes[0].Text);
                 tree.SelectedNode = null;
                 tree.SelectedNode = tree.Nodes[0];

@@ -11,14 +11,9 @@ namespace Tests
     /// <summary>The rules the jobs rest on: value editors, row rules and the class combo's setup.</summary>
     public class RuleTests
     {
-        private static DataGridViewRow Row(Screen screen, string label)
-        {
-            return screen.Grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["FieldLabel"].Value) == label);
-        }
-
         private static UltraGridCell ValueCell(Screen screen, string label)
         {
-            return UltraGridCell.For(Row(screen, label).Cells["FieldValue"]);
+            return UltraGridCell.For(screen.Row(label).Cells["FieldValue"]);
         }
 
         [Fact]
@@ -83,8 +78,8 @@ namespace Tests
             {
                 screen.Search(() => screen.Click("PrimarySearchTool"), "Red");
                 screen.Dock.ActivateSheet("mainPanel");
-                Assert.False(Row(screen, "Lot note").Cells["FieldValue"].ReadOnly);
-                Assert.True(Row(screen, "Weight (kg)").Cells["FieldValue"].ReadOnly);
+                Assert.False(screen.Row("Lot note").Cells["FieldValue"].ReadOnly);
+                Assert.True(screen.Row("Weight (kg)").Cells["FieldValue"].ReadOnly);
                 Assert.True(screen.Grid.Columns["FieldLabel"].ReadOnly);
 
                 screen.Search(() => screen.Click("PrimarySearchTool"), "Blue");

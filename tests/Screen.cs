@@ -47,6 +47,13 @@ namespace Tests
         public DetailPanel Detail { get { return Dock.auxMainPanel1.mainPanel1.attributeSetDetailPanel1; } }
         public EpiUltraGrid Grid { get { return Dock.auxMainPanel1.mainPanel1.attributeValueListPanel1.grdValueList; } }
         public EpiUltraCombo ClassCombo { get { return Dock.attributeClassPanel1.cmbDynAttrClass; } }
+        public EpiTreeView Tree { get { return ((EpiTreeViewPanel)Field("epiTreeViewPanel1")).EpiTreeView; } }
+
+        /// <summary>The value grid's row of the attribute with that label.</summary>
+        public DataGridViewRow Row(string label)
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["FieldLabel"].Value) == label);
+        }
 
         /// <summary>Clicks the tool with that key, as a user does.</summary>
         public void Click(string key)
@@ -86,7 +93,7 @@ namespace Tests
         /// <summary>Types into a grid cell and ends the edit, unless it is to stay in edit; false when the cell refused it.</summary>
         public bool TypeCell(string label, string text, bool endEdit = true)
         {
-            DataGridViewRow row = Grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["FieldLabel"].Value) == label);
+            DataGridViewRow row = Row(label);
             Grid.Focus();
             Grid.CurrentCell = row.Cells["FieldValue"];
             Grid.BeginEdit(true);
