@@ -187,7 +187,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AContextLaunchLoadsTheSetThenTheScreenWorksAsUsual()
+        public void AContextLaunchLoadsTheSetOrOnlyTheClassThenTheScreenWorksAsUsual()
         {
             var launch = new Dictionary<string, string> { { "AttrClassID", "STEEL" }, { "AttributeSetID", "3" } };
             using (var screen = new Screen(launch))
@@ -203,6 +203,15 @@ namespace Tests
                 screen.Click("UndoTool");
                 Assert.Equal(1, screen.Search(() => screen.Click("PrimarySearchTool"), "Plate"));
                 Assert.Equal("Plate 10mm", screen.Trans.KeyField);
+            }
+
+            using (var screen = new Screen(new Dictionary<string, string> { { "AttrClassID", "STEEL" } }))
+            {
+                Assert.Equal("STEEL", screen.ClassCombo.Value);
+                Assert.Equal("", screen.Trans.KeyField);
+                screen.ClassCombo.Focus();
+                screen.Click("NewTool");
+                Assert.Equal(4, screen.GridValues().Count);
             }
         }
 

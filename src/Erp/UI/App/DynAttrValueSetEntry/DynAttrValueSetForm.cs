@@ -535,7 +535,7 @@ namespace Erp.UI.App.DynAttrValueSetEntry
                         mainDock1.attributeClassPanel1.cmbDynAttrClass.Value = attrClassIDParam;
 
                         //call getrows on DynAttrValueSet with param of attrClassID and attributeSetID
-                        trans.ContextLaunchParams(attrClassIDParam, Convert.ToInt32(attributeSetIDParam));
+                        trans.ContextLaunchParams(attrClassIDParam, string.IsNullOrEmpty(attributeSetIDParam) ? 0 : Convert.ToInt32(attributeSetIDParam));
 
                         //set the main panel active                
                         this.mainDock1.ActivateSheet("mainPanel");
