@@ -249,7 +249,7 @@ namespace Erp.UI.App.DynAttrValueSetEntry
         /// </summary>
         public bool ClearDataSets()
         {
-            bool cleared = true;
+            bool cleared = false;
 
             if (this.formLaunchedFromContextMenu == false && this.Undo())
             {
@@ -564,10 +564,8 @@ namespace Erp.UI.App.DynAttrValueSetEntry
                     // been committed yet, just remove it, and don't hit the DB layer.
                     SetCurrentEvent(TransactionEvent.RecordInsertCanceledNowDeletingEvent);
                     if (ConfirmDelete())
-                    {
                         Undo();
-                        return;
-                    }
+                    return;
                 }
                 else
                 {
@@ -621,27 +619,26 @@ namespace Erp.UI.App.DynAttrValueSetEntry
                 return false;
             }
 
-            PushStatusText(EpiString.GetString("getNew"), true);
-
-            ClearDataSets();
-
-            bool retval = this.dynAttrValueSetAdapter.GetNewDynAttrValueSetTableset(attrClassID);
-            OnDynAttrValueSetChanged(retval);
-
-            if (retval)
+            using (PushDisposableStatusText(EpiString.GetString("getNew"), true))
             {
-                dynAttrValueSetView.dataView[dynAttrValueSetView.dataView.Count - 1]["AttrClassID"] = attrClassID;
-                dynAttrValueSetView.Notify(new EpiNotifyArgs(this, dynAttrValueSetView.dataView.Count - 1, NotifyType.AddRow));
+                ClearDataSets();
 
-                NotifyAll();
+                bool retval = this.dynAttrValueSetAdapter.GetNewDynAttrValueSetTableset(attrClassID);
+                OnDynAttrValueSetChanged(retval);
 
-                //We need to filter on IsViewable property, because there is a chance that some un-viewable attributes may show
-                dynAttrValueView.dataView.RowFilter = " IsViewable = true ";
+                if (retval)
+                {
+                    dynAttrValueSetView.dataView[dynAttrValueSetView.dataView.Count - 1]["AttrClassID"] = attrClassID;
+                    dynAttrValueSetView.Notify(new EpiNotifyArgs(this, dynAttrValueSetView.dataView.Count - 1, NotifyType.AddRow));
+
+                    NotifyAll();
+
+                    //We need to filter on IsViewable property, because there is a chance that some un-viewable attributes may show
+                    dynAttrValueView.dataView.RowFilter = " IsViewable = true ";
+                }
+
+                return retval;
             }
-
-            PopStatus();
-
-            return retval;
         }
 
         public bool Undo()
