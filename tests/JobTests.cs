@@ -159,6 +159,8 @@ namespace Tests
                 screen.Type(screen.Detail.txtShortDescription, "Never saved");
                 screen.Click("DeleteTool");
                 Assert.False(screen.Trans.IsNew());
+                Assert.Equal("", screen.Detail.txtShortDescription.Text);
+                Assert.False(screen.ClassCombo.ReadOnly);
                 Assert.Null(StoredSet(screen.Stored(), "Never saved"));
                 Assert.Equal(2, screen.Stored().Tables["DynAttrValueSet"].Rows.Count);
             }

@@ -330,7 +330,7 @@ namespace Ice.Lib.Framework
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             base.OnCurrentCellChanged(e);
-            if (!refreshing && view != null && CurrentCell != null && CurrentCell.RowIndex != view.Row && CurrentCell.RowIndex < view.dataView.Count)
+            if (!refreshing && ContainsFocus && view != null && CurrentCell != null && CurrentCell.RowIndex != view.Row && CurrentCell.RowIndex < view.dataView.Count)
                 view.Notify(new EpiNotifyArgs(this, CurrentCell.RowIndex, CurrentCell.ColumnIndex));
         }
 
