@@ -11,7 +11,6 @@ using Ice.Lib;
 using Erp.UI.Controls.Combos;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using System.Globalization;
 
 namespace Erp.UI.App.DynAttrValueSetEntry
 {
@@ -117,9 +116,6 @@ namespace Erp.UI.App.DynAttrValueSetEntry
         private void DynAttrValueList_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
         {
             string format = string.Empty;
-            string formatDecimalDefault = ">>>,>>>,>>>,>>9.99";
-
-            string formatComma = formatDecimalDefault.ToUpper(CultureInfo.InvariantCulture);
 
             // This runs for every initialised row and keeps the value grid from offering a new-row
             // line. Rows come only from the loaded value set.
@@ -490,10 +486,7 @@ namespace Erp.UI.App.DynAttrValueSetEntry
 
         private void EpiTreeView_EpiNodeChanged(EpiNodeChangedArgs args)
         {
-            string currentSheet = mainDock1.EpiSelectedSheet;
-
-            string viewName = args.CurrentView.ViewName;
-            switch (viewName)
+            switch (args.CurrentView.ViewName)
             {
                 case "DynAttrValueSet":                    
                     // PaneFromKey returns null when no pane has that key, so activation is
@@ -519,7 +512,7 @@ namespace Erp.UI.App.DynAttrValueSetEntry
             if (this.LaunchFormOpts != null && !string.IsNullOrEmpty(this.LaunchFormOpts.ValueIn.ToString()))
             { 
                 // Call on Context Menu
-                Dictionary<string, string> dictionaryLaunchParams = (Dictionary<string, string>)(object)this.LaunchFormOpts.ValueIn;
+                Dictionary<string, string> dictionaryLaunchParams = (Dictionary<string, string>)this.LaunchFormOpts.ValueIn;
 
                 if (dictionaryLaunchParams != null)
                 {
@@ -557,9 +550,7 @@ namespace Erp.UI.App.DynAttrValueSetEntry
         private void cmbDynAttrClass_ValueChanged(object sender, EventArgs e)
         {
             // A cleared combo leaves the loaded data untouched.
-            object cmbValue = mainDock1.attributeClassPanel1.cmbDynAttrClass.Value == null ? null : mainDock1.attributeClassPanel1.cmbDynAttrClass.Value.ToString();
-
-            if (cmbValue == null) { return; }
+            if (mainDock1.attributeClassPanel1.cmbDynAttrClass.Value == null) { return; }
 
             // Class changes made during a context launch don't notify the transaction, because the
             // launch loads its own rows.
