@@ -163,10 +163,10 @@ namespace Erp.UI.App.DynAttrValueSetEntry
 
         private void SetupRowRules()
         {
-            RowRule isDisabledRule = new RowRule("HasBeenUsed", RuleCondition.Equals, false);
-            RuleAction disableAttributeSetIDColumn = RuleAction.AddControlSettings(this, "DynAttrValueSet.HasBeenUsed", SettingStyle.Disabled);
-            isDisabledRule.AddAction(disableAttributeSetIDColumn);
-            dynAttrValueSetView.AddRowRule(isDisabledRule);
+            RowRule hasNotBeenUsedRule = new RowRule("HasBeenUsed", RuleCondition.Equals, false);
+            RuleAction disableHasBeenUsedAction = RuleAction.AddControlSettings(this, "DynAttrValueSet.HasBeenUsed", SettingStyle.Disabled);
+            hasNotBeenUsedRule.AddAction(disableHasBeenUsedAction);
+            dynAttrValueSetView.AddRowRule(hasNotBeenUsedRule);
 
             // We do not allow someone to change the AttrClassID after inserting a new Attribute Set so these columns need to be locked down.
             dynAttrValueSetAdapter.DynAttrValueSetData.DynAttrValueSet.Columns["HasBeenUsed"].ExtendedProperties["ReadOnly"] = true;
@@ -699,15 +699,12 @@ namespace Erp.UI.App.DynAttrValueSetEntry
 
         private void DynAttrValue_ColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
-            string fieldName = e.Column.ToString();
         }
 
         private void DynAttrValue_ColumnChanged(object sender, DataColumnChangeEventArgs e)
         {
             //Finalize the row edit.
             e.Row.EndEdit();
-
-            string fieldName = e.Column.ToString();
         }        
         //DMS19554 - The user edits a dynamic value, then clicks 'Save' without tabbing out of the edited field. The edit is
         //not committed, and the system says the record was saved. After clicking OK on the dialog, the edit disappears silently.
@@ -725,8 +722,6 @@ namespace Erp.UI.App.DynAttrValueSetEntry
                 }
             }
             e.Row.EndEdit();
-
-            string fieldName = e.Column.ToString();
         }
         
         private void Transaction_EpiViewChanging(EpiViewChangingArgs args)
