@@ -220,18 +220,18 @@ namespace Erp.UI.App.DynAttrValueSetEntry
         /// </summary>
         private ValueList buildValueList(string classID, string attrID)
         {
-            ValueList lstPermissionSets = new ValueList();
+            ValueList valueList = new ValueList();
 
             foreach (DataRow dr in trans.dynAttrClassDtlListValView.dataView.Table.Rows)
             {
                 if (dr["AttrClassID"].ToString().Equals(classID, StringComparison.OrdinalIgnoreCase)
                         && dr["AttributeID"].ToString().Equals(attrID, StringComparison.OrdinalIgnoreCase))
                 {
-                    lstPermissionSets.ValueListItems.Add(dr["Code"].ToString(),dr["Description"].ToString());
+                    valueList.ValueListItems.Add(dr["Code"].ToString(),dr["Description"].ToString());
                 }
             }
 
-            return lstPermissionSets;
+            return valueList;
         }
 
         /// <summary>
@@ -580,7 +580,7 @@ namespace Erp.UI.App.DynAttrValueSetEntry
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DynAttrValueSetForm));
             Ice.Lib.Framework.EpiStyleSettings epiStyleSettings1 = new Ice.Lib.Framework.EpiStyleSettings();
-            Infragistics.Win.UltraWinStatusBar.UltraStatusPanel statusSort = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
+            Infragistics.Win.UltraWinStatusBar.UltraStatusPanel statusText = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel statusCompany = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel statusDate = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
             Infragistics.Win.UltraWinStatusBar.UltraStatusPanel statusTime = new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel();
@@ -743,9 +743,9 @@ namespace Erp.UI.App.DynAttrValueSetEntry
             // 
             this.baseStatusBar.Location = new System.Drawing.Point(0, 568);
             this.baseStatusBar.Name = "baseStatusBar";
-            statusSort.Key = "sbpStatus";
-            statusSort.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Spring;
-            resources.ApplyResources(statusSort, "ultraStatusPanel1");
+            statusText.Key = "sbpStatus";
+            statusText.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Spring;
+            resources.ApplyResources(statusText, "ultraStatusPanel1");
             statusCompany.Key = "sbpCompany";
             statusCompany.SizingMode = Infragistics.Win.UltraWinStatusBar.PanelSizingMode.Automatic;
             resources.ApplyResources(statusCompany, "ultraStatusPanel2");
@@ -758,7 +758,7 @@ namespace Erp.UI.App.DynAttrValueSetEntry
             statusTime.Style = Infragistics.Win.UltraWinStatusBar.PanelStyle.Time;
             resources.ApplyResources(statusTime, "ultraStatusPanel4");
             this.baseStatusBar.Panels.AddRange(new Infragistics.Win.UltraWinStatusBar.UltraStatusPanel[] {
-            statusSort,
+            statusText,
             statusCompany,
             statusDate,
             statusTime});
