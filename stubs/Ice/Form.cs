@@ -185,7 +185,6 @@ namespace Ice.Lib.Framework
 
         public string EpiSelectedSheet
         {
-            get { return baseDockManager.ActivePane == null ? null : baseDockManager.ActivePane.Key; }
             set { ActivateSheet(value); }
         }
     }
